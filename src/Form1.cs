@@ -311,7 +311,7 @@ namespace VCF文件生成器
       // chosen sheet, or to nothing if the dialog is cancelled.
       ds.Tables.Clear();
       Ofile.FileName = "";
-      dataGridView1.DataSource = "";
+      dataGridView1.DataSource = null;
       Ofile.ShowDialog();
 
       string fName = Ofile.FileName;
