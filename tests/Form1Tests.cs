@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -125,6 +126,20 @@ namespace VCF文件生成器.Tests
     {
       Click("button3");
       Assert.Equal(new[] { Environment.MachineName }, seen);
+    }
+
+    [Fact]
+    public void HelpOpensCompiledHelpFileInViewer()
+    {
+      // The viewer is a script that copies the file it is given beside itself.
+      string viewer = Path.Combine(folder, "viewer");
+      File.WriteAllText(viewer, "#!/bin/sh\ncp \"$1\" \"$0.chm\"\n");
+      Process.Start("chmod", "+x " + viewer).WaitForExit();
+      Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer);
+      Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+      Click("button4");
+      for (int i = 0; i < 50 && !File.Exists(viewer + ".chm"); i++) System.Threading.Thread.Sleep(100);
+      Assert.Equal("ITSF", Encoding.ASCII.GetString(File.ReadAllBytes(viewer + ".chm"), 0, 4));
     }
 
     [Fact]
