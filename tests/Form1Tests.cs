@@ -5,7 +5,6 @@ using System.IO;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using VCF文件生成器;
 using Xunit;
 
 namespace VCF文件生成器.Tests
