@@ -23,10 +23,12 @@ namespace VCF文件生成器
     {
       try
       {
-        // This only checks that the per-file count parses as a 16-bit integer (-32768..32767).
-        // Text that is not a number, or is out of range, throws and is reported. The parsed value
-        // is discarded, and the loop parses the text again for each card.
+        // This only checks that the per-file count parses as a 16-bit integer (-32768..32767) other
+        // than zero, which the loop divides by. Text that is not a number, is out of range or is
+        // zero throws and is reported. The parsed value is discarded, and the loop parses the text
+        // again for each card.
         int tmpint = Convert.ToInt16(textBox1.Text.Trim());
+        if (tmpint == 0) throw new DivideByZeroException();
       }
       catch
       {

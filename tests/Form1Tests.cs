@@ -172,6 +172,7 @@ namespace VCF文件生成器.Tests
     [InlineData("book.xls", "cbimg", "500", "转换头像需要付费注册")]
     [InlineData("book.xls", "checkBox1", "500", "分卷转换需要付费注册")]
     [InlineData("book.xls", "checkBox1", "abc", "合法数值")]
+    [InlineData("book.xls", null, "0", "合法数值")]
     public void GenerateRefusesAndWritesNothing(string file, string box, string perFile, string message)
     {
       if (file != null) Click("button2", Copy(file));
