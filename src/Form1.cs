@@ -163,10 +163,10 @@ namespace VCF文件生成器
         FP = false;
         if (!FP)
         {
-          sw.WriteLine("BEGIN:VCARD");
-          sw.WriteLine("VERSION:3.0");
           if (ds.Tables[0].Rows[j]["姓名"].ToString().Trim() != "")
           {
+            sw.WriteLine("BEGIN:VCARD");
+            sw.WriteLine("VERSION:3.0");
             // The photo is expected at img\<name>.jpg beside the Excel file, so a name must be a
             // valid file name. A missing file simply means no PHOTO line.
             imgfile = Path.GetDirectoryName(Ofile.FileName) + "\\img\\" + ds.Tables[0].Rows[j]["姓名"].ToString().Trim() + ".jpg";
@@ -279,18 +279,18 @@ namespace VCF文件生成器
             }
             sw.WriteLine("END:VCARD");
             count += 1;
-            // With splitting on, the current file is closed after every N-th card, where N is the
-            // per-file count. Integer division equals decimal division only when j+1 is a multiple
-            // of N. For N=500: j=499 gives 500/500 = 1 and 1.0, so the file closes; j=500 gives
-            // 501/500 = 1 against 1.002, so it stays open. The last row always closes the file,
-            // split or not.
-            if ((((j + 1) / Convert.ToInt16(textBox1.Text.Trim()) == Convert.ToDecimal(j + 1) / Convert.ToInt16(textBox1.Text.Trim())) && checkBox1.Checked) || j == (ds.Tables[0].Rows.Count) - 1)
-            {
-              sw.Flush();
-              sw.Close();
-              sw = null;
-              ii += 1;
-            }
+          }
+          // With splitting on, the current file is closed after every N-th row, where N is the
+          // per-file count; a row with no name gives no card but is counted. Integer division
+          // equals decimal division only when j+1 is a multiple of N. For N=500: j=499 gives
+          // 500/500 = 1 and 1.0, so the file closes; j=500 gives 501/500 = 1 against 1.002, so it
+          // stays open. The last row always closes the file, split or not.
+          if ((((j + 1) / Convert.ToInt16(textBox1.Text.Trim()) == Convert.ToDecimal(j + 1) / Convert.ToInt16(textBox1.Text.Trim())) && checkBox1.Checked) || j == (ds.Tables[0].Rows.Count) - 1)
+          {
+            sw.Flush();
+            sw.Close();
+            sw = null;
+            ii += 1;
           }
         }
       }
@@ -433,10 +433,10 @@ namespace VCF文件生成器
         FP = false;
         if (!FP)
         {
-          sw.WriteLine("BEGIN:VCARD");
-          sw.WriteLine("VERSION:3.0");
           if (ds.Tables[0].Rows[0]["姓名"].ToString().Trim() != "")
           {
+            sw.WriteLine("BEGIN:VCARD");
+            sw.WriteLine("VERSION:3.0");
             imgfile = Path.GetDirectoryName(Ofile.FileName) + "\\img\\" + ds.Tables[0].Rows[0]["姓名"].ToString().Trim() + ".jpg";
             sw.WriteLine("N;CHARSET=UTF-8:" + ds.Tables[0].Rows[0]["姓名"].ToString().Trim());
             sw.WriteLine("FN;CHARSET=UTF-8:" + ds.Tables[0].Rows[0]["姓名"].ToString().Trim());
@@ -536,15 +536,15 @@ namespace VCF文件生成器
             }
             sw.WriteLine("END:VCARD");
             count += 1;
-            if ((((j + 1) / Convert.ToInt16(textBox1.Text.Trim()) == Convert.ToDecimal(j + 1) / Convert.ToInt16(textBox1.Text.Trim())) && checkBox1.Checked)||j==99999)
-            {
-              sw.Flush();
-              sw.Close();
-              sw = null;
-              ii+=1;
-            }
-
           }
+          if ((((j + 1) / Convert.ToInt16(textBox1.Text.Trim()) == Convert.ToDecimal(j + 1) / Convert.ToInt16(textBox1.Text.Trim())) && checkBox1.Checked)||j==99999)
+          {
+            sw.Flush();
+            sw.Close();
+            sw = null;
+            ii+=1;
+          }
+
         }
       }
       #endregion

@@ -146,7 +146,7 @@ namespace VCF文件生成器.Tests
     {
       string book = Copy("book.xls");
       Click("button2", book);
-      Assert.Equal(3, Grid.Rows.Count);
+      Assert.Equal(4, Grid.Rows.Count);
       Click("button1");
       Assert.Equal(new[] { "生成成功！与EXCEL文件保存在同一文件夹。" }, seen);
       string[] lines =
