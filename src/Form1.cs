@@ -82,8 +82,8 @@ namespace VCF文件生成器
       bool isSame = false;
       // Photos are looked up by name, so two rows with the same name would get the same photo
       // file. Every pair of grid rows is compared, O(n²), and both rows of each clash are marked
-      // before the run is refused.
-      if (cbimg.Checked)
+      // before the run is refused. A sheet without a 姓名 column is left to the column check below.
+      if (cbimg.Checked && ds.Tables[0].Columns.IndexOf("姓名") != -1)
       {
         for (int i = 0; i < dataGridView1.Rows.Count; i++)
         {
@@ -326,18 +326,23 @@ namespace VCF文件生成器
         // reads .xls files, matching the dialog filter.
         string constr = " Provider = Microsoft.Jet.OLEDB.4.0 ; Data Source = " + fName + "; Extended Properties='Excel 8.0;HDR=YES;IMEX=1'";
         OleDbConnection con = new OleDbConnection(constr);
-        con.Open();
-        // Only objects of type TABLE are listed, and the first one is loaded. If the workbook has
-        // several sheets, the order decides which one that is.
-        DataTable dt = con.GetOleDbSchemaTable(System.Data.OleDb.OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
+        try
+        {
+          con.Open();
+          // Only objects of type TABLE are listed, and the first one is loaded. If the workbook has
+          // several sheets, the order decides which one that is.
+          DataTable dt = con.GetOleDbSchemaTable(System.Data.OleDb.OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
 
-        // 其中GetOleDbSchemaTable是OleDbConnection的方法
-        string tablename = dt.Rows[0]["TABLE_NAME"].ToString();
-        string strSql = "select * from [" + tablename + "]";
-        OleDbDataAdapter cmd = new OleDbDataAdapter(strSql, con);
-        cmd.Fill(ds, "temp");
-
-        con.Close();
+          // 其中GetOleDbSchemaTable是OleDbConnection的方法
+          string tablename = dt.Rows[0]["TABLE_NAME"].ToString();
+          string strSql = "select * from [" + tablename + "]";
+          OleDbDataAdapter cmd = new OleDbDataAdapter(strSql, con);
+          cmd.Fill(ds, "temp");
+        }
+        finally
+        {
+          con.Close();
+        }
         dataGridView1.DataSource = ds.Tables[0];
       }
     }
