@@ -35,8 +35,6 @@ namespace VCF文件生成器.FenvoVo {
         
         private System.Nullable<System.DateTime> zcmxzrqField;
         
-        private System.ComponentModel.PropertyChangedEventHandler propertyChanged;
-        
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public int id {
             get {
@@ -180,31 +178,10 @@ namespace VCF文件生成器.FenvoVo {
             }
         }
         
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
-            add {
-                System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.propertyChanged;
-                System.ComponentModel.PropertyChangedEventHandler propertyChanged2;
-                do {
-                    propertyChanged2 = propertyChanged;
-                    System.ComponentModel.PropertyChangedEventHandler propertyChanged3 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(propertyChanged2, value)));
-                    propertyChanged = System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, propertyChanged3, propertyChanged2);
-                }
-                    while ((propertyChanged != propertyChanged2));
-            }
-            remove {
-                System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.propertyChanged;
-                System.ComponentModel.PropertyChangedEventHandler propertyChanged2;
-                do {
-                    propertyChanged2 = propertyChanged;
-                    System.ComponentModel.PropertyChangedEventHandler propertyChanged3 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(propertyChanged2, value)));
-                    propertyChanged = System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, propertyChanged3, propertyChanged2);
-                }
-                    while ((propertyChanged != propertyChanged2));
-            }
-        }
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         
         protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.propertyChanged;
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
             if ((propertyChanged != null)) {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
